@@ -1,0 +1,7 @@
+namespace GameDemo
+{
+    enum CardType
+    {
+        BuyLandCard
+    }
+}
