@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 namespace GameDemo
 {
     /// <summary>
-    /// MainGame's steps: the deal (Step4).
+    /// MainGame's steps: the players and the deal (Step4).
     /// </summary>
     class GameFlow
     {
@@ -17,6 +17,12 @@ namespace GameDemo
         {
             this.content = mainGame.content;
             this.texture_card = mainGame.texture_card;
+            // Four players; the first is the one named in the name box.
+            GlobalInfo.playerList.Add(GlobalInfo.player);
+            for (int i = 1; i < 4; i++)
+            {
+                GlobalInfo.playerList.Add(new Player());
+            }
             this.step4 = new Step4(this);
         }
 

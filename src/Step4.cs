@@ -44,7 +44,7 @@ namespace GameDemo
         {
             this.gameFlow = gameFlow;
             this.content = gameFlow.content;
-            this.bEnd = true;
+            this.bEnd = false;
             this.texture_card = this.gameFlow.texture_card;
             // Player i gets 2+i+j cards of type j. That is 44 cards for player 0 and 68 for player
             // 3, each a total of 8*(2+i)+28.
@@ -108,13 +108,12 @@ namespace GameDemo
                             
                             if (this.getCardList[i, j] > 0)
                             {
-                                // The texture is chosen by player index i, not by type j, so all
-                                // of a player's cards look the same.
-                                Card nextCard = new Card(texture_card[i], CardType.BuyLandCard, 0);
+                                Card nextCard = new Card(texture_card[j], CardType.BuyLandCard, 0);
                                 nextCard.position = new Vector2(startPosition.X,startPosition.Y);
                                 this.showCardList[i].Add(nextCard);
 
                                 this.getCardList[i, j]--;
+                                ((Player)GlobalInfo.playerList[i]).CardNum[j]++;
                                 break;
                             }
                             
@@ -133,7 +132,7 @@ namespace GameDemo
                     }
                 }
 
-                if (!b)
+                if (b)
                 {
                     this.bEnd = true;
                 }

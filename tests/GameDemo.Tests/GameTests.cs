@@ -1,4 +1,8 @@
+using System;
+using System.Collections;
+using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Nuclex;
 using Xunit;
 
@@ -9,6 +13,17 @@ namespace GameDemo.Tests
 {
     public class GameTests
     {
+        static object Field(object obj, string name)
+        {
+            return obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
+
+        static Step4 StartDeal(Game1 game)
+        {
+            game.RunOneFrame();
+            return ((GameFlow)Field(game.mainGame, "gameFlow")).step4;
+        }
+
         [Fact]
         public void StartsInTheNameBox()
         {
@@ -34,6 +49,35 @@ namespace GameDemo.Tests
                 game.RunOneFrame();
                 Assert.Equal("a    ", GlobalInfo.player.name);
                 Assert.True(GlobalInfo.bCreatePlayer);
+            }
+        }
+
+        [Fact]
+        public void DealsEachTypeIntoThePlayersHandsAndEnds()
+        {
+            using (Game1 game = new Game1())
+            {
+                Step4 step4 = StartDeal(game);
+                GameTime tick = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1));
+                // Player 3 gets 68 cards, is done on tick 69, and the deal ends on tick 70.
+                for (int n = 0; n < 69; n++)
+                {
+                    game.mainGame.Update(tick);
+                    Assert.False(step4.bEnd);
+                }
+                game.mainGame.Update(tick);
+                Assert.True(step4.bEnd);
+
+                Assert.Same(GlobalInfo.player, GlobalInfo.playerList[0]);
+                for (int j = 0; j < MainGame.nCardType; j++)
+                {
+                    Assert.Equal(2 + j, ((Player)GlobalInfo.playerList[0]).CardNum[j]);
+                    Assert.Equal(5 + j, ((Player)GlobalInfo.playerList[3]).CardNum[j]);
+                }
+                // Player 2 holds four cards of type 0, so its fifth card is the first of type 1.
+                Card card = (Card)((ArrayList[])Field(step4, "showCardList"))[2][4];
+                Assert.Equal(new Vector2(260, 300), card.position);
+                Assert.Same(game.mainGame.texture_card[1], (Texture2D)Field(card, "texture"));
             }
         }
     }
