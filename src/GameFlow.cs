@@ -5,13 +5,14 @@ using Microsoft.Xna.Framework.Graphics;
 namespace GameDemo
 {
     /// <summary>
-    /// MainGame's steps: the players and the deal (Step4).
+    /// MainGame's steps: the players, the deal (Step4), then playing cards on the map (Step2).
     /// </summary>
     class GameFlow
     {
         public ContentManager content;
         public Texture2D[] texture_card;
         public Step4 step4;
+        public Step2 step2;
 
         public GameFlow(MainGame mainGame)
         {
@@ -24,16 +25,32 @@ namespace GameDemo
                 GlobalInfo.playerList.Add(new Player());
             }
             this.step4 = new Step4(this);
+            this.step2 = new Step2(this);
         }
 
         public void Update(GameTime gameTime)
         {
-            this.step4.Update(gameTime);
+            if (!this.step4.bEnd)
+            {
+                this.step4.Update(gameTime);
+            }
+            // Not else: on the frame the deal ends, Step2 is updated before it is first drawn.
+            if (this.step4.bEnd)
+            {
+                this.step2.Update(gameTime);
+            }
         }
 
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            this.step4.Draw(gameTime, spriteBatch);
+            if (!this.step4.bEnd)
+            {
+                this.step4.Draw(gameTime, spriteBatch);
+            }
+            else
+            {
+                this.step2.Draw(gameTime, spriteBatch);
+            }
         }
     }
 }

@@ -19,21 +19,49 @@ namespace GameDemo
         private MyMouse mouse;
 
         private Player myself;
+        private Map map;
+        private MyButton mapButton;
 
         public Step2(GameFlow gameFlow)
         {
             this.gameFlow = gameFlow;
             this.bEnd = true;
+            this.mouse = GlobalInfo.mouse;
+            this.myself = GlobalInfo.player;
+
+            // The map draws the picture; its button, at the same place, takes the clicks.
+            Texture2D texture_map = gameFlow.content.Load<Texture2D>("map");
+            this.map = new Map(texture_map);
+            this.mapButton = new MyButton(texture_map, null);
+            this.mapButton.OnClick = this.OnClickMap;
+
+            this.cardButtonList = new ArrayList();
+            for (int i = 0; i < gameFlow.texture_card.Length; i++)
+            {
+                MyButton button = new MyButton(gameFlow.texture_card[i], null);
+                button.position = new Vector2(texture_map.Width + 20, 10 + 55 * i);
+                button.OnClick = this.OnClickCard;
+                this.cardButtonList.Add(button);
+            }
         }
 
         public void Update(GameTime gameTime)
         {
-
+            this.map.Update(gameTime);
+            this.mapButton.Update(gameTime);
+            foreach (MyButton button in this.cardButtonList)
+            {
+                button.Update(gameTime);
+            }
         }
 
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
-
+            this.map.Draw(gameTime, spriteBatch);
+            foreach (MyButton button in this.cardButtonList)
+            {
+                button.Draw(gameTime, spriteBatch);
+            }
             this.DrawMouseCard(spriteBatch);
         }
 
@@ -90,7 +118,10 @@ namespace GameDemo
 
         private void DrawMouseCard(SpriteBatch spriteBatch)
         {
-
+            if (this.nPressCardType > 0)
+            {
+                spriteBatch.Draw(this.gameFlow.texture_card[this.nPressCardType - 1], this.mouse.getPosition(), Color.White);
+            }
         }
     }
 }

@@ -18,10 +18,10 @@ namespace GameDemo.Tests
             return obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
         }
 
-        static Step4 StartDeal(Game1 game)
+        static GameFlow Start(Game1 game)
         {
             game.RunOneFrame();
-            return ((GameFlow)Field(game.mainGame, "gameFlow")).step4;
+            return (GameFlow)Field(game.mainGame, "gameFlow");
         }
 
         [Fact]
@@ -57,7 +57,7 @@ namespace GameDemo.Tests
         {
             using (Game1 game = new Game1())
             {
-                Step4 step4 = StartDeal(game);
+                Step4 step4 = Start(game).step4;
                 GameTime tick = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1));
                 // Player 3 gets 68 cards, is done on tick 69, and the deal ends on tick 70.
                 for (int n = 0; n < 69; n++)
@@ -78,6 +78,41 @@ namespace GameDemo.Tests
                 Card card = (Card)((ArrayList[])Field(step4, "showCardList"))[2][4];
                 Assert.Equal(new Vector2(260, 300), card.position);
                 Assert.Same(game.mainGame.texture_card[1], (Texture2D)Field(card, "texture"));
+            }
+        }
+
+        [Fact]
+        public void PlacesSelectedCardsOnTheMap()
+        {
+            using (Game1 game = new Game1())
+            {
+                GameFlow gameFlow = Start(game);
+                GameTime tick = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1));
+                while (!gameFlow.step4.bEnd)
+                {
+                    game.mainGame.Update(tick);
+                }
+                // The frame on which the deal ends draws Step2.
+                SpriteBatch spriteBatch = new SpriteBatch(game.GraphicsDevice);
+                spriteBatch.Begin();
+                game.mainGame.Draw(tick, spriteBatch);
+                spriteBatch.End();
+                Step2 step2 = gameFlow.step2;
+                MyButton card0 = (MyButton)((ArrayList)Field(step2, "cardButtonList"))[0];
+                MyButton map = (MyButton)Field(step2, "mapButton");
+
+                card0.OnClick(card0, null);
+                Assert.Equal(1, (int)Field(step2, "nPressCardType"));
+                map.OnClick(map, null);
+                Assert.Equal(1, GlobalInfo.player.CardNum[0]);
+                Assert.Equal(0, (int)Field(step2, "nPressCardType"));
+
+                card0.OnClick(card0, null);
+                map.OnClick(map, null);
+                Assert.Equal(0, GlobalInfo.player.CardNum[0]);
+                // None of type 0 is left: its button selects nothing.
+                card0.OnClick(card0, null);
+                Assert.Equal(0, (int)Field(step2, "nPressCardType"));
             }
         }
     }
