@@ -11,7 +11,7 @@ namespace GameDemo
     class Card
     {
         private Animation animation;
-        private AnimationPlayer spirite;
+        private AnimationPlayer sprite;
         public int height;
         public int width;
 
@@ -42,12 +42,12 @@ namespace GameDemo
 
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
-            this.spirite.Draw(gameTime, spriteBatch, position, SpriteEffects.None);
+            this.sprite.Draw(gameTime, spriteBatch, position, SpriteEffects.None);
         }
 
         public void Update(GameTime gameTime)
         {
-            spirite.PlayAnimation(animation);
+            sprite.PlayAnimation(animation);
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace GameDemo
         private int width;
         private int height;
         private Animation animation;
-        private AnimationPlayer spirite;
+        private AnimationPlayer sprite;
 
         public Map(Texture2D texture)
         {
@@ -30,7 +30,7 @@ namespace GameDemo
         public void Draw(GameTime gameTime, SpriteBatch spriteBatch)
         {
             // The map is drawn first so that the cards appear over it.
-            spirite.Draw(gameTime, spriteBatch, this.position, SpriteEffects.None);
+            sprite.Draw(gameTime, spriteBatch, this.position, SpriteEffects.None);
             
             foreach (Card card in GlobalInfo.cardListInPanel)
             {
@@ -43,7 +43,7 @@ namespace GameDemo
         {
 
             //更新当前状态动画
-            spirite.PlayAnimation(animation);
+            sprite.PlayAnimation(animation);
             bool bLocated = false;
             //更新卡片位置
             foreach (Card card in GlobalInfo.cardListInPanel)
