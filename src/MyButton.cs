@@ -51,7 +51,7 @@ namespace GameDemo
         /// This is the draw scale. size must equal the release texture size times this value,
         /// because IsInDistrict tests against size.
         /// </summary>
-        private float scall = 1.0f;
+        private float scale = 1.0f;
         /// <summary>
         /// Set on a Released-to-Pressed change over the button. Cleared when the click fires or the
         /// cursor leaves. OnClick fires only while it is set.
@@ -74,7 +74,7 @@ namespace GameDemo
             get { return release_texture; }
             set
             {
-                // size is not recomputed here. Set Scall afterwards if the new texture has another
+                // size is not recomputed here. Set Scale afterwards if the new texture has another
                 // size.
                 this.release_texture = value;
                 //如果当前按钮是释放状态下，同时设置当前按钮的纹理为 release_texture
@@ -102,16 +102,16 @@ namespace GameDemo
             }
         }
 
-        public float Scall
+        public float Scale
         {
-            get { return scall; }
+            get { return scale; }
             set
             {
                 // The hit box follows the release texture. For example, a 100x40 texture at scale
                 // 1.5 gives a 150x60 box. This throws if release_texture is null.
-                scall = value;
-                this.size.X = release_texture.Width * scall;
-                this.size.Y = release_texture.Height * scall;
+                scale = value;
+                this.size.X = release_texture.Width * scale;
+                this.size.Y = release_texture.Height * scale;
             }
         }
 
@@ -192,7 +192,7 @@ namespace GameDemo
 
                 spriteBatch.Draw(texture, position,
                     new Rectangle(0, 0, texture.Width, texture.Height),
-                    Color.White, 0.0f, new Vector2(0, 0), this.scall,
+                    Color.White, 0.0f, new Vector2(0, 0), this.scale,
                     SpriteEffects.None, 0.0f);
             }
         }
