@@ -18,7 +18,7 @@ namespace GameDemo
          * 卡片数量，下标代表卡片类型，依次为:0东大的面积最大 1地铁5条 2生态公园绿化率大于6% 
          * 3商铺数量大于20 4住宅数量大于30 5工厂数量=两倍商铺数量+生态公园绿化率 6每回合收入大于10000 7家庭收入大于20000
          * */
-        public int[] CardNum = new int[8]; 
+        public int[] CardNum = new int[MainGame.nCardType]; 
 
         //图像宽度
         public int width;

@@ -18,7 +18,7 @@ namespace GameDemo
         private Texture2D texture;
         private SpriteFont font;
 
-        private const int nCardType = 8;
+        private const int nCardType = MainGame.nCardType;
         private Texture2D[] texture_card;
 
         public bool bEnd;
