@@ -50,8 +50,8 @@ namespace GameDemo
             {
                 card.Update(gameTime);
                 // The mouse position is tested against each card while dragging.
-                Vector2 cardPosition = GlobalInfo.mouse.getPosition();
-                if (GlobalInfo.mouse.getState() == MyMouseState.Dragging && card.isInDistrict(cardPosition))
+                Vector2 mousePosition = GlobalInfo.mouse.getPosition();
+                if (GlobalInfo.mouse.getState() == MyMouseState.Dragging && card.isInDistrict(mousePosition))
                 {
                     bLocated = true;
                 }

@@ -109,7 +109,7 @@ namespace GameDemo
                             if (this.getCardList[i, j] > 0)
                             {
                                 Card nextCard = new Card(texture_card[j], CardType.BuyLandCard, 0);
-                                nextCard.position = new Vector2(startPosition.X,startPosition.Y);
+                                nextCard.position = startPosition;
                                 this.showCardList[i].Add(nextCard);
 
                                 this.getCardList[i, j]--;
@@ -152,8 +152,8 @@ namespace GameDemo
                             // Between ticks the newest card moves linearly by time/0.8. At time
                             // 0.4, a card going from (400, 250) to (100, 100) sits at (250, 175).
                             Vector2 endPosition = new Vector2((nCurShowCardCnt - 1) * 40 + 100, (i) * 100 + 100);
-                            ((Card)this.showCardList[i][nCurShowCardCnt - 1]).position.X = ((endPosition.X - startPosition.X) * (float)this.time / (float)0.8 + startPosition.X);
-                            ((Card)this.showCardList[i][nCurShowCardCnt - 1]).position.Y = ((endPosition.Y - startPosition.Y) * (float)this.time / (float)0.8 + startPosition.Y);
+                            ((Card)this.showCardList[i][nCurShowCardCnt - 1]).position.X = ((endPosition.X - startPosition.X) * (float)this.time / 0.8f + startPosition.X);
+                            ((Card)this.showCardList[i][nCurShowCardCnt - 1]).position.Y = ((endPosition.Y - startPosition.Y) * (float)this.time / 0.8f + startPosition.Y);
 
                         }
                     }
